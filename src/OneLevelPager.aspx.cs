@@ -23,7 +23,7 @@ namespace BelneVo.Crawler.TestServer {
 		}
 
 		protected void Button1_Click(object sender, EventArgs e) {
-			_counter++;
+			Interlocked.Increment(ref _counter);
 			Label1.Text = "Page fetch counter : " + _counter;
 		}
 

@@ -41,7 +41,7 @@ namespace BelneVo.Crawler.TestServer {
 		}
 
 		protected void NextButton_Click(object sender, EventArgs e) {
-			_pageCounter = _globalPageCounter += 1;
+			_pageCounter = Interlocked.Increment(ref _globalPageCounter);
 		}
 
 		protected void ResetButton_Click(object sender, EventArgs e) {
